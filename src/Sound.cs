@@ -1,0 +1,64 @@
+using UnityEngine;
+
+/// <summary>
+/// Static clip player; every call plays nothing unless soundEffect is true, and nothing here sets
+/// it.
+/// </summary>
+public class Sound {
+	/************************************************************************/
+	
+	public static bool soundEffect;
+	
+	/************************************************************************/
+	
+	//LOAD AUDIO CLIPS
+	private	static	 AudioClip Flap =	(AudioClip) Resources.Load<AudioClip>("Sound/blo_flap");
+	/// <summary>
+	/// Clips load once, on the first use of this class, from a Resources/Sound folder.
+	/// </summary>
+	private static AudioClip Hit = (AudioClip) Resources.Load<AudioClip>("Sound/blo_hit");
+	private static AudioClip Score = (AudioClip) Resources.Load<AudioClip>("Sound/blo_score");
+	private static AudioClip Level = (AudioClip) Resources.Load<AudioClip>("Sound/blo_level");
+	private static AudioClip Board = (AudioClip) Resources.Load<AudioClip>("Sound/blo_board");
+	private static AudioClip Button = (AudioClip) Resources.Load<AudioClip>("Sound/blo_button");
+	private static AudioClip Login = (AudioClip) Resources.Load<AudioClip>("Sound/blo_login");
+	
+	/// <summary>
+	/// Each clip is a one-shot played at the world origin rather than at the player.
+	/// </summary>
+	public static void SoundFlap()
+	{
+		if(soundEffect)
+			AudioSource.PlayClipAtPoint(Flap, new Vector3(0,0,0));
+	}
+	public static void SoundHit()
+	{
+		if(soundEffect)
+			AudioSource.PlayClipAtPoint(Hit, new Vector3(0,0,0));
+	}
+	public static void SoundScore()
+	{
+		if(soundEffect)
+			AudioSource.PlayClipAtPoint(Score, new Vector3(0,0,0));
+	}
+	public static void SoundLevel()
+	{
+		if(soundEffect)
+			AudioSource.PlayClipAtPoint(Level, new Vector3(0,0,0));
+	}
+	public static void SoundBoard()
+	{
+		if(soundEffect)
+			AudioSource.PlayClipAtPoint(Board, new Vector3(0,0,0));
+	}
+	public static void SoundButton()
+	{
+		if(soundEffect)
+			AudioSource.PlayClipAtPoint(Button, new Vector3(0,0,0));
+	}
+	public static void SoundLogin()
+	{
+		if(soundEffect)
+			AudioSource.PlayClipAtPoint(Login, new Vector3(0,0,0),0.6f); //0.6f is volume
+	}
+}
