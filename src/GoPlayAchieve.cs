@@ -7,7 +7,7 @@ public class GoPlayAchieve : MonoBehaviour {
 	const string achieve2 = "YOUR_ACHIEVEMENT_ID_2";
 	const string achieve3 = "YOUR_ACHIEVEMENT_ID_3";
 	const string achieve4 = "YOUR_ACHIEVEMENT_ID_4";
-	const string achieve5 = "YOUR_ACHIEVEMENT_ID_4";
+	const string achieve5 = "YOUR_ACHIEVEMENT_ID_5";
 	const string leaderB = "YOUR_LEADERBOARD_ID";
 
 	/// <summary>

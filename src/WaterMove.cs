@@ -25,7 +25,7 @@ public class WaterMove : MonoBehaviour {
 				if(cama >= 153f){
 					cama		=	153f ;
 				}
-				transform.position	+=	Vector3.up*(cama-4.7f);
+				transform.position	=	Vector3.right*transform.position.x + Vector3.up*(cama-4.7f);
 			}
 		}
 	}
