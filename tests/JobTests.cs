@@ -263,7 +263,7 @@ public class JobTests {
 	public void Job12_GoesBackToMenu () {
 		StartGame();
 		Program.Do("click Back");
-		Assert.Equal(1, Count("sound: blo_button") - 1);
+		Assert.Equal(2, Count("sound: blo_button"));
 		Assert.Equal(1, Count("ad: banner hidden"));
 		Assert.Equal("Menu", Engine.scene);
 	}

@@ -9,7 +9,7 @@ using System.Reflection;
 namespace UnityEngine
 {
 	public static class Engine {
-		public const float fixedStep = 0.02f;
+		const float fixedStep = 0.02f;
 
 		public static readonly List<GameObject> objects = new List<GameObject>();
 		public static bool quit;
@@ -54,7 +54,7 @@ namespace UnityEngine
 		/// but FixedUpdate is not called and Update sees a deltaTime of 0.
 		/// </summary>
 		public static void Wait (float seconds) {
-			for (int i = (int)Math.Round(seconds / fixedStep); i > 0 && !quit; i--) {
+			for (int i = (int)Math.Round(seconds / fixedStep); i > 0; i--) {
 				Send(null);
 				if (Time.timeScale > 0) {
 					Time.deltaTime = fixedStep;
