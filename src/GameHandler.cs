@@ -43,7 +43,7 @@ public class GameHandler : MonoBehaviour {
 	void FixedUpdate () 
 	{
 		// Each level takes 0.2 off the spawn intervals, so level 5 gives 1.
-		levelSpeed = ((float)GameObject.FindGameObjectWithTag ("MainCamera").GetComponent<CameraHandler> ().level) * 0.2f;
+		levelSpeed = GameObject.FindGameObjectWithTag ("MainCamera").GetComponent<CameraHandler> ().level * 0.2f;
 
 		if (timeSpawnRock <= 0) 
 		{		

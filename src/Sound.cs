@@ -12,16 +12,16 @@ public class Sound {
 	/************************************************************************/
 	
 	//LOAD AUDIO CLIPS
-	private	static	 AudioClip Flap =	(AudioClip) Resources.Load<AudioClip>("Sound/blo_flap");
+	private	static	 AudioClip Flap = Resources.Load<AudioClip>("Sound/blo_flap");
 	/// <summary>
 	/// Clips load once, on the first use of this class, from a Resources/Sound folder.
 	/// </summary>
-	private static AudioClip Hit = (AudioClip) Resources.Load<AudioClip>("Sound/blo_hit");
-	private static AudioClip Score = (AudioClip) Resources.Load<AudioClip>("Sound/blo_score");
-	private static AudioClip Level = (AudioClip) Resources.Load<AudioClip>("Sound/blo_level");
-	private static AudioClip Board = (AudioClip) Resources.Load<AudioClip>("Sound/blo_board");
-	private static AudioClip Button = (AudioClip) Resources.Load<AudioClip>("Sound/blo_button");
-	private static AudioClip Login = (AudioClip) Resources.Load<AudioClip>("Sound/blo_login");
+	private static AudioClip Hit = Resources.Load<AudioClip>("Sound/blo_hit");
+	private static AudioClip Score = Resources.Load<AudioClip>("Sound/blo_score");
+	private static AudioClip Level = Resources.Load<AudioClip>("Sound/blo_level");
+	private static AudioClip Board = Resources.Load<AudioClip>("Sound/blo_board");
+	private static AudioClip Button = Resources.Load<AudioClip>("Sound/blo_button");
+	private static AudioClip Login = Resources.Load<AudioClip>("Sound/blo_login");
 	
 	/// <summary>
 	/// Each clip is a one-shot played at the world origin rather than at the player.
