@@ -129,7 +129,7 @@ public class PlayerHandler : MonoBehaviour {
 				Time.timeScale				=	1f;
 				startGame					=	true;
 				//DISABLE BUTTON TAP TO START
-				GameObject.Find("StartGame").GetComponent<RectTransform>().localPosition = new Vector3(0000,-500,0);
+				GameObject.Find("StartGame").GetComponent<RectTransform>().localPosition = new Vector3(0,-500,0);
 				//Sound Effect
 				if(Sound.soundEffect)
 					GetComponent<AudioSource>().Play();
@@ -153,7 +153,7 @@ public class PlayerHandler : MonoBehaviour {
 				Time.timeScale				=	1f;
 				startGame					=	true;
 				//DISABLE BUTTON TAP TO START
-				GameObject.Find("StartGame").GetComponent<RectTransform>().localPosition = new Vector3(0000,-500,0);
+				GameObject.Find("StartGame").GetComponent<RectTransform>().localPosition = new Vector3(0,-500,0);
 				//Sound Effect
 				if(Sound.soundEffect)
 					GetComponent<AudioSource>().Play();

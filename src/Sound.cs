@@ -29,36 +29,36 @@ public class Sound {
 	public static void SoundFlap()
 	{
 		if(soundEffect)
-			AudioSource.PlayClipAtPoint(Flap, new Vector3(0,0,0));
+			AudioSource.PlayClipAtPoint(Flap, Vector3.zero);
 	}
 	public static void SoundHit()
 	{
 		if(soundEffect)
-			AudioSource.PlayClipAtPoint(Hit, new Vector3(0,0,0));
+			AudioSource.PlayClipAtPoint(Hit, Vector3.zero);
 	}
 	public static void SoundScore()
 	{
 		if(soundEffect)
-			AudioSource.PlayClipAtPoint(Score, new Vector3(0,0,0));
+			AudioSource.PlayClipAtPoint(Score, Vector3.zero);
 	}
 	public static void SoundLevel()
 	{
 		if(soundEffect)
-			AudioSource.PlayClipAtPoint(Level, new Vector3(0,0,0));
+			AudioSource.PlayClipAtPoint(Level, Vector3.zero);
 	}
 	public static void SoundBoard()
 	{
 		if(soundEffect)
-			AudioSource.PlayClipAtPoint(Board, new Vector3(0,0,0));
+			AudioSource.PlayClipAtPoint(Board, Vector3.zero);
 	}
 	public static void SoundButton()
 	{
 		if(soundEffect)
-			AudioSource.PlayClipAtPoint(Button, new Vector3(0,0,0));
+			AudioSource.PlayClipAtPoint(Button, Vector3.zero);
 	}
 	public static void SoundLogin()
 	{
 		if(soundEffect)
-			AudioSource.PlayClipAtPoint(Login, new Vector3(0,0,0),0.6f); //0.6f is volume
+			AudioSource.PlayClipAtPoint(Login, Vector3.zero,0.6f); //0.6f is volume
 	}
 }
