@@ -21,11 +21,11 @@ public class WaterMove : MonoBehaviour {
 				transform.position	+=	Vector3.right * 24;
 			}
 			if(statusCamera == 1 || statusCamera == 3){
-				float	cama		=	GameObject.FindGameObjectWithTag("MainCamera").transform.position.y;
-				if(cama >= 153f){
-					cama		=	153f ;
+				float	cameraY		=	GameObject.FindGameObjectWithTag("MainCamera").transform.position.y;
+				if(cameraY >= 153f){
+					cameraY		=	153f ;
 				}
-				transform.position	=	Vector3.right*transform.position.x + Vector3.up*(cama-4.7f);
+				transform.position	=	Vector3.right*transform.position.x + Vector3.up*(cameraY-4.7f);
 			}
 		}
 	}
