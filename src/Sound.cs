@@ -12,10 +12,8 @@ public class Sound {
 	/************************************************************************/
 	
 	//LOAD AUDIO CLIPS
+	// Clips load once, on the first use of this class, from a Resources/Sound folder.
 	private	static	 AudioClip Flap = Resources.Load<AudioClip>("Sound/blo_flap");
-	/// <summary>
-	/// Clips load once, on the first use of this class, from a Resources/Sound folder.
-	/// </summary>
 	private static AudioClip Hit = Resources.Load<AudioClip>("Sound/blo_hit");
 	private static AudioClip Score = Resources.Load<AudioClip>("Sound/blo_score");
 	private static AudioClip Level = Resources.Load<AudioClip>("Sound/blo_level");
