@@ -16,8 +16,6 @@ public class AdMobHandler : MonoBehaviour
 		DontDestroyOnLoad(this);
 	}
 	
-#region Unity lifecycle
-
 	void Start ()
 	{
 		admob = GetComponent<AdMobPlugin>();
@@ -48,7 +46,6 @@ public class AdMobHandler : MonoBehaviour
     {
 		admob.RequestInterstitial();
     }
-    #endregion
 
     public void OnEnable()
     {
