@@ -42,7 +42,7 @@ public class GameHandler : MonoBehaviour {
 
 	void FixedUpdate () 
 	{
-		// Each level takes 0.2 off the spawn intervals, so level 5 gives 1.
+		// levelSpeed grows 0.2 a level, so level 5 gives 1; the spawn intervals below shrink by it.
 		levelSpeed = GameObject.FindGameObjectWithTag ("MainCamera").GetComponent<CameraHandler> ().level * 0.2f;
 
 		if (timeSpawnRock <= 0) 
